@@ -145,6 +145,7 @@ namespace TaldaRio
 
                 fullDestFileName = ((WebClient)sender).QueryString["FileName"];
                 destFileNameOnly = Path.GetFileName(fullDestFileName);
+                webClientDownload = null;
 
                 if (e.Cancelled || e.Error != null)
                 {
@@ -416,6 +417,13 @@ namespace TaldaRio
                     if (webClientDownload != null)
                     {
                         webClientDownload.CancelAsync();
+
+                        // Let the cancelled download delete its file before the program exits.
+
+                        while (webClientDownload != null)
+                        {
+                            Application.DoEvents();
+                        }
                     }
                 }
             }
