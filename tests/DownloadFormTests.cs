@@ -22,18 +22,12 @@ namespace TaldaRio.Tests
     public class RequirementsTests : DownloadFormTest
     {
         [Fact]
-        public void MissingLicenseNumberFailsWithItsMessageAndGoodInputPasses()
+        public void MissingLicenseNumberFailsWithItsMessage()
         {
-            using (LoopbackServer server = new LoopbackServer(null))
-            {
-                Start("", "5551234567");
-                Assert.Equal("Check requirements failed", TextOf("checkRequirementsLabel"));
-                Assert.Equal("Please enter your 6-digit license number.", TextOf("errorLabel"));
+            Start("", "5551234567");
 
-                Start("123456", "5551234567");
-                Assert.Equal("Check requirements passed", TextOf("checkRequirementsLabel"));
-                WaitForEnd();
-            }
+            Assert.Equal("Check requirements failed", TextOf("checkRequirementsLabel"));
+            Assert.Equal("Please enter your 6-digit license number.", TextOf("errorLabel"));
         }
     }
 
@@ -48,6 +42,7 @@ namespace TaldaRio.Tests
                 Start("123456", "5551234567");
                 WaitForEnd();
 
+                Assert.Equal("Check requirements passed", TextOf("checkRequirementsLabel"));
                 Assert.Equal(image, File.ReadAllBytes(DownloadedFile));
                 Assert.Equal("Downloaded file taldario-test.iso", TextOf("downloadLabel"));
                 Assert.Equal("Downloaded 1 MB of 1 MB", TextOf("downloadCompleteBytesLabel"));
