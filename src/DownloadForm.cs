@@ -107,7 +107,7 @@ namespace TaldaRio
         private void WebClient_DownloadProgressChanged(
             object sender, DownloadProgressChangedEventArgs e)
         {
-            double bytesIn = e.TotalBytesToReceive == 0 ? 0 : 100.0 * e.BytesReceived / e.TotalBytesToReceive;
+            double bytesIn = e.TotalBytesToReceive <= 0 ? 0 : 100.0 * e.BytesReceived / e.TotalBytesToReceive;
             bool isFinished = (int)bytesIn == 100;
             SetProgressBarShow((int)bytesIn);
 
@@ -124,12 +124,20 @@ namespace TaldaRio
             DateTime startTime = DateTime.ParseExact(strStartTime, "O", System.Globalization.CultureInfo.InvariantCulture);
             TimeSpan usedTime = (DateTime.Now - startTime);
             double bytesDownloadedPerSecond = 1.0 * e.BytesReceived / usedTime.TotalSeconds;
+
+            // Without a length from the server, or a speed (no bytes yet), there is no estimate.
+
+            if (e.TotalBytesToReceive <= 0 || !(bytesDownloadedPerSecond > 0))
+            {
+                return;
+            }
+
             TimeSpan estimatedTime =
                 TimeSpan.FromSeconds(Math.Ceiling((e.TotalBytesToReceive - e.BytesReceived) / bytesDownloadedPerSecond));
 
             // Display estimated time remaining.
 
-            string timeLeftMessage = String.Format("Estimated time remaining: {0}", estimatedTime.ToString(@"hh\:mm\:ss"));
+            string timeLeftMessage = String.Format(@"Estimated time remaining: {0:00}:{1:mm\:ss}", (int)estimatedTime.TotalHours, estimatedTime);
             SetLabelTextShow(downloadTimeLeftLabel, timeLeftMessage);
         }
 

@@ -13,18 +13,20 @@ namespace TaldaRio
                        string runningExeFullFileName)
         {
             // The script retries the delete every two seconds until the file is gone, because the
-            // running program keeps it locked until it exits. Only then does the script delete
-            // itself.
+            // running program keeps it locked until it exits, and gives up after a minute, when
+            // the file can't be deleted. Then the script deletes itself.
             string selfDestroyBatchFileTemplate = @"
                 @ECHO OFF
-                SET BATCHFILETODELETE={0}
-                SET FILETODELETE={1}
+                SET ""BATCHFILETODELETE={0}""
+                SET ""FILETODELETE={1}""
 
                 IF EXIST ""%FILETODELETE%"" ATTRIB ""%FILETODELETE%"" -R -A -S -H
+                SET TRIES=0
                 :REPEAT
                 DEL /F /Q ""%FILETODELETE%"" > NUL 2>&1
                 TIMEOUT 2 > NUL
-                IF EXIST ""%FILETODELETE%"" GOTO REPEAT
+                SET /A TRIES+=1
+                IF EXIST ""%FILETODELETE%"" IF %TRIES% LSS 30 GOTO REPEAT
 
                 DEL /F /Q ""%BATCHFILETODELETE%""
                 ";

@@ -33,11 +33,13 @@ namespace TaldaRio.Tests
 
     public class DownloadTests : DownloadFormTest
     {
-        [Fact]
-        public void DownloadsTheImageIntoDownloadsShowingProgress()
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)] // the progress bar can't show a percent of an unknown length
+        public void DownloadsTheImageIntoDownloadsShowingProgress(bool serverSendsLength)
         {
             byte[] image = IsoImage(1024 * 1024);
-            using (LoopbackServer server = new LoopbackServer(image))
+            using (LoopbackServer server = new LoopbackServer(image, sendLength: serverSendsLength))
             {
                 Start("123456", "5551234567");
                 WaitForEnd();

@@ -94,7 +94,7 @@ namespace TaldaRio.Tests
                 Assert.False(File.Exists(otherCopy));
                 Assert.True(File.Exists(program));
                 Assert.True(File.Exists(unrelated));
-                Assert.Contains("SET FILETODELETE=" + program,
+                Assert.Contains("SET \"FILETODELETE=" + program + "\"",
                     File.ReadAllText(Path.Combine(folder.Path, "TaldaRio-SelfDelete.bat")));
             }
         }

@@ -14,7 +14,8 @@ namespace TaldaRio.Tests
 {
     /// <summary>
     /// Serves one installer image at every path of the settings' loopback address (404 when the
-    /// content is null), answering HEAD with its length and GET with its bytes, in chunks with a pause.
+    /// content is null), answering HEAD with its length (unless told not to send it) and GET with
+    /// its bytes, in chunks with a pause.
     /// </summary>
     public sealed class LoopbackServer : IDisposable
     {
@@ -22,12 +23,14 @@ namespace TaldaRio.Tests
         private readonly HttpListener listener = new HttpListener();
         private readonly byte[] content;
         private readonly int chunkPauseMilliseconds;
+        private readonly bool sendLength;
         private int getCount;
 
-        public LoopbackServer(byte[] content, int chunkPauseMilliseconds = 10)
+        public LoopbackServer(byte[] content, int chunkPauseMilliseconds = 10, bool sendLength = true)
         {
             this.content = content;
             this.chunkPauseMilliseconds = chunkPauseMilliseconds;
+            this.sendLength = sendLength;
             Uri url = new Uri(ConfigurationManager.AppSettings["InstallerUrl"]);
             listener.Prefixes.Add(url.GetLeftPart(UriPartial.Authority) + "/");
             listener.Start();
@@ -65,7 +68,10 @@ namespace TaldaRio.Tests
                 }
                 else
                 {
-                    context.Response.ContentLength64 = content.Length;
+                    if (sendLength)
+                    {
+                        context.Response.ContentLength64 = content.Length;
+                    }
                     if (context.Request.HttpMethod == "GET")
                     {
                         Interlocked.Increment(ref getCount);
