@@ -107,9 +107,9 @@ namespace TaldaRio
         private void WebClient_DownloadProgressChanged(
             object sender, DownloadProgressChangedEventArgs e)
         {
-            double bytesIn = e.TotalBytesToReceive <= 0 ? 0 : 100.0 * e.BytesReceived / e.TotalBytesToReceive;
-            bool isFinished = (int)bytesIn == 100;
-            SetProgressBarShow((int)bytesIn);
+            double percentDownloaded = e.TotalBytesToReceive <= 0 ? 0 : 100.0 * e.BytesReceived / e.TotalBytesToReceive;
+            bool isFinished = (int)percentDownloaded == 100;
+            SetProgressBarShow((int)percentDownloaded);
 
             string strBytesReceived = isFinished
                 ? DownloadUtil.FormatBytesStatic(e.BytesReceived)
@@ -365,9 +365,9 @@ namespace TaldaRio
             return result;
         }
 
-        private void LicenseTextBox_KeyPress(object sender, KeyPressEventArgs KeyPressEvent)
+        private void LicenseTextBox_KeyPress(object sender, KeyPressEventArgs e)
         {
-            KeyPressEvent.Handled = !(char.IsDigit(KeyPressEvent.KeyChar) || char.IsControl(KeyPressEvent.KeyChar));
+            e.Handled = !(char.IsDigit(e.KeyChar) || char.IsControl(e.KeyChar));
         }
 
         private void StartButton_Click(object sender, EventArgs e)

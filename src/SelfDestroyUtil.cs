@@ -9,7 +9,7 @@ namespace TaldaRio
         /// <summary>
         /// Returns false on any write failure, and the caller then does not start the script.
         /// </summary>
-        private static bool CreateSelfDestoyBatchFile(string batchFileFullFileName,
+        private static bool CreateSelfDestroyBatchFile(string batchFileFullFileName,
                        string runningExeFullFileName)
         {
             // The script retries the delete every two seconds until the file is gone, because the
@@ -98,7 +98,7 @@ namespace TaldaRio
                 string batchFile = Path.Combine(Directory.GetCurrentDirectory(),
                                                 batchFileName);
 
-                if (CreateSelfDestoyBatchFile(batchFile,runningExeFullFileName))
+                if (CreateSelfDestroyBatchFile(batchFile,runningExeFullFileName))
                 {
                     ProcessUtil.RunBatchFile(batchFile);
                 }
