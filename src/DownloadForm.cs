@@ -121,9 +121,9 @@ namespace TaldaRio
             // Calculate estimated time remaining.
 
             string strStartTime = ((WebClient)sender).QueryString["StartTime"];
-            DateTime startTime = DateTime.ParseExact(strStartTime, "O", System.Globalization.CultureInfo.InvariantCulture);
+            DateTime startTime = DateTime.ParseExact(strStartTime, "O", CultureInfo.InvariantCulture);
             TimeSpan usedTime = (DateTime.Now - startTime);
-            double bytesDownloadedPerSecond = 1.0 * e.BytesReceived / usedTime.TotalSeconds;
+            double bytesDownloadedPerSecond = e.BytesReceived / usedTime.TotalSeconds;
 
             // Without a length from the server, or a speed (no bytes yet), there is no estimate.
 
@@ -157,7 +157,7 @@ namespace TaldaRio
 
                 if (e.Cancelled || e.Error != null)
                 {
-                    // Download someone canceled or had a problem, so delete file.
+                    // The download was canceled or had a problem, so delete the file.
 
                     if (File.Exists(fullDestFileName))
                     {
@@ -213,9 +213,9 @@ namespace TaldaRio
             SetLabelTextShow(downloadLabel, String.Format("Downloading file {0}", Path.GetFileName(destFileName)));
             SetPictureBoxShow(downloadPictureBox, Bitmaps.ArrowRight);
 
-            using (WebClient client = webClientDownload = new WebClient())
+            using (webClientDownload = new WebClient())
             {
-                // Save the file name in the query cstring.
+                // Save the file name in the query string.
 
                 webClientDownload.QueryString.Add("FileName", destFileName);
                 webClientDownload.QueryString.Add("StartTime", DateTime.Now.ToString("O"));
@@ -305,7 +305,7 @@ namespace TaldaRio
 
             // Display start of mount.
 
-            SetLabelTextShow(this.mountLabel, String.Format("Mounting file"));
+            SetLabelTextShow(this.mountLabel, "Mounting file");
             SetPictureBoxShow(this.mountPictureBox, Bitmaps.ArrowRight);
 
             bool result = IsoMountUtil.Mount(fullDestFileName, ref mountedDriveLetter);
@@ -340,7 +340,7 @@ namespace TaldaRio
 
             // Display start of setup.
 
-            SetLabelTextShow(this.startLabel, String.Format("Starting setup wizard"));
+            SetLabelTextShow(this.startLabel, "Starting setup wizard");
             SetPictureBoxShow(this.startPictureBox, Bitmaps.ArrowRight);
 
             bool result = ProcessUtil.RunProgram(setupProgramFullPath, setupArguments) == 0;
